@@ -97,12 +97,12 @@ public class viewrotateX : MonoBehaviour
         if (n == 20)
         {
             obj.SetActiveRecursively(true);
+            return;
         }
         else
         {
 
-            // Hides marker n+1; for example, n = 5 hides "Sphere6". For n = 20, nvalue is still
-            // "20", so Sphere20 itself is the one hidden.
+            // Hides marker n+1; for example, n = 5 hides "Sphere6". With n = 20 nothing is hidden.
             n += 1;
             nvalue = n.ToString();
         }
