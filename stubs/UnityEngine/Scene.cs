@@ -21,9 +21,7 @@ namespace UnityEngine
 
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
-            var source = (GameObject)original;
-            var clone = new GameObject(source.name + "(Clone)");
-            foreach (Component component in source.components.Where(c => !(c is Transform))) clone.components.Add(component.CopyTo(clone));
+            var clone = new GameObject(original.name + "(Clone)");
             clone.transform.position = position;
             clone.transform.rotation = rotation;
             return clone;
@@ -41,13 +39,6 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>() where T : Component
         {
             return gameObject.components.OfType<T>().Concat(transform.children.SelectMany(child => child.GetComponentsInChildren<T>())).ToArray();
-        }
-
-        internal Component CopyTo(GameObject target)
-        {
-            var copy = (Component)MemberwiseClone();
-            copy.gameObject = target;
-            return copy;
         }
     }
 
