@@ -28,6 +28,17 @@ static class FormHelpers
         return form;
     }
 
+    /// <summary>
+    /// A shown Form1 whose Open button has opened the line's port.
+    /// </summary>
+    public static Form1 OpenOn(SerialLine line)
+    {
+        Form1 form = Shown();
+        Field<ComboBox>(form, "comboBox_COM").SelectedItem = line.Port;
+        Field<Button>(form, "button_Open_Cose").PerformClick();
+        return form;
+    }
+
     public static T Field<T>(Form1 form, string name)
     {
         return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);

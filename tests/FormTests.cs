@@ -16,13 +16,20 @@ public class FormTests
     {
         var main = new Thread(() => typeof(Form1).Assembly.EntryPoint.Invoke(null, null));
         main.Start();
-        Assert.True(SpinWait.SpinUntil(() => Application.OpenForms.OfType<Form1>().Any(f => f.Visible), 10000));
+        Assert.True(SpinWait.SpinUntil(() => Application.OpenForms.OfType<Form1>().Any(f => f.IsHandleCreated), 10000));
         Form1 form = Application.OpenForms.OfType<Form1>().Single();
+        // Form1_Load lists the ports before it selects a baud rate.
+        Assert.True(SpinWait.SpinUntil(() => form.Invoke(new Func<object>(() => Field<ComboBox>(form, "comboBox_BaudRate").SelectedItem)) != null, 10000));
 
-        var ports = (ComboBox)form.Invoke(new Func<object>(() => Field<ComboBox>(form, "comboBox_COM")));
-        Assert.Equal(SerialPort.GetPortNames(), form.Invoke(new Func<object>(() => ports.Items.Cast<string>().ToArray())));
-        Assert.Equal("9600", form.Invoke(new Func<object>(() => Field<ComboBox>(form, "comboBox_BaudRate").SelectedItem)));
-        Assert.Equal(SerialPort.GetPortNames().Length > 0, form.Invoke(new Func<object>(() => Field<Button>(form, "button_Open_Cose").Enabled)));
+        var shown = (object[])form.Invoke(new Func<object>(() => new object[]
+        {
+            Field<ComboBox>(form, "comboBox_COM").Items.Cast<string>().ToArray(),
+            Field<ComboBox>(form, "comboBox_BaudRate").SelectedItem,
+            Field<Button>(form, "button_Open_Cose").Enabled,
+        }));
+        Assert.Equal(SerialPort.GetPortNames(), shown[0]);
+        Assert.Equal("9600", shown[1]);
+        Assert.Equal(SerialPort.GetPortNames().Length > 0, shown[2]);
 
         form.Invoke(new Action(form.Close));
         Assert.True(main.Join(10000));
@@ -102,10 +109,8 @@ public class FormTests
     public void StartPollsTheSensorsInTurnAndStopEndsIt()
     {
         using (var line = new SerialLine())
-        using (Form1 form = Shown())
+        using (Form1 form = OpenOn(line))
         {
-            Field<ComboBox>(form, "comboBox_COM").SelectedItem = line.Port;
-            Field<Button>(form, "button_Open_Cose").PerformClick();
             var start = Field<Button>(form, "button5");
             start.PerformClick();
             Assert.Equal("停止", start.Text);
@@ -119,7 +124,6 @@ public class FormTests
             int sent = line.Received.Length;
             Pump(() => false, 300);
             Assert.Equal(sent, line.Received.Length);
-            Field<Button>(form, "button_Open_Cose").PerformClick();
         }
     }
 
@@ -132,17 +136,14 @@ public class FormTests
         try
         {
             using (var line = new SerialLine())
-            using (Form1 form = Shown())
+            using (Form1 form = OpenOn(line))
             {
-                Field<ComboBox>(form, "comboBox_COM").SelectedItem = line.Port;
-                Field<Button>(form, "button_Open_Cose").PerformClick();
                 line.Write(SensorChain.Sensors.Reply(2, 12.0345, -1.5));
 
                 var log = Field<TextBox>(form, "textBox1");
                 Assert.True(Pump(() => log.Text.Length > 0));
                 Assert.Equal("771300000002    012.0345    -001.5000\r\n", log.Text);
                 Assert.Equal(new[] { "Sphere2.RotateZ(-1.5)", "Sphere2.RotateX(12.0345)", "Sphere2.Address(2)" }, view.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
-                Field<Button>(form, "button_Open_Cose").PerformClick();
             }
         }
         finally
@@ -155,10 +156,8 @@ public class FormTests
     public void ABadFrameIsDroppedAndBytesBeforeAFrameAreSkipped()
     {
         using (var line = new SerialLine())
-        using (Form1 form = Shown())
+        using (Form1 form = OpenOn(line))
         {
-            Field<ComboBox>(form, "comboBox_COM").SelectedItem = line.Port;
-            Field<Button>(form, "button_Open_Cose").PerformClick();
             var log = Field<TextBox>(form, "textBox1");
 
             byte[] wrongChecksum = SensorChain.Sensors.Reply(3, 1, 1);
@@ -170,7 +169,6 @@ public class FormTests
             Assert.True(Pump(() => log.Text.Length > 0));
             Pump(() => false, 200);
             Assert.Equal("771300000004    -003.2500    007.5000\r\n", log.Text);
-            Field<Button>(form, "button_Open_Cose").PerformClick();
         }
     }
 
