@@ -84,8 +84,8 @@ sealed class SerialLine : IDisposable
     readonly Process socat;
     readonly string farEnd;
     readonly List<byte> received = new List<byte>();
-    FileStream reader;
-    FileStream writer;
+    readonly FileStream reader;
+    readonly FileStream writer;
 
     public SerialLine()
     {

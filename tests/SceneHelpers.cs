@@ -13,10 +13,10 @@ sealed class Scene : IDisposable
 
     public GameObject Make(string name, Transform parent = null)
     {
-        var made = new GameObject(name);
-        made.transform.parent = parent;
-        this.made.Add(made);
-        return made;
+        var gameObject = new GameObject(name);
+        gameObject.transform.parent = parent;
+        made.Add(gameObject);
+        return gameObject;
     }
 
     public InputField Field(string text)
