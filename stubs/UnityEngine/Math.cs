@@ -103,17 +103,17 @@ namespace UnityEngine
         {
             get
             {
-                double m00 = 1 - 2 * (y * y + z * z), m02 = 2 * (x * z + w * y), m10 = 2 * (x * y + w * z);
-                double m11 = 1 - 2 * (x * x + z * z), m12 = 2 * (y * z - w * x), m20 = 2 * (x * z - w * y), m22 = 1 - 2 * (x * x + y * y);
-                double ex = Math.Asin(Math.Max(-1, Math.Min(1, -m12))), ey, ez;
-                if (Math.Abs(m12) < 0.99999)
+                // The matrix's columns are the turned axes.
+                Vector3 right = this * new Vector3(1, 0, 0), up = this * new Vector3(0, 1, 0), forward = this * new Vector3(0, 0, 1);
+                double ex = Math.Asin(Math.Max(-1, Math.Min(1, -forward.y))), ey, ez;
+                if (Math.Abs(forward.y) < 0.99999)
                 {
-                    ey = Math.Atan2(m02, m22);
-                    ez = Math.Atan2(m10, m11);
+                    ey = Math.Atan2(forward.x, forward.z);
+                    ez = Math.Atan2(right.y, up.y);
                 }
                 else
                 {
-                    ey = Math.Atan2(-m20, m00);
+                    ey = Math.Atan2(-right.z, right.x);
                     ez = 0;
                 }
                 return new Vector3(Degrees(ex), Degrees(ey), Degrees(ez));
