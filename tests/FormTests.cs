@@ -138,12 +138,15 @@ public class FormTests
             using (var line = new SerialLine())
             using (Form1 form = OpenOn(line))
             {
-                line.Write(SensorChain.Sensors.Reply(2, 12.0345, -1.5));
+                // 40 replies, more lines than the log box shows, so that it scrolls.
+                int[] sensors = Enumerable.Range(0, 40).Select(i => i % 20 + 1).ToArray();
+                foreach (int n in sensors) line.Write(SensorChain.Sensors.Reply(n, 12.0345, -1.5));
 
                 var log = Field<TextBox>(form, "textBox1");
-                Assert.True(Pump(() => log.Text.Length > 0));
-                Assert.Equal("771300000002    012.0345    -001.5000\r\n", log.Text);
-                Assert.Equal(new[] { "Sphere2.RotateZ(-1.5)", "Sphere2.RotateX(12.0345)", "Sphere2.Address(2)" }, view.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
+                string expected = string.Concat(sensors.Select(n => "7713000000" + n.ToString("X2") + "    012.0345    -001.5000\r\n"));
+                Assert.True(Pump(() => log.Text.Length >= expected.Length));
+                Assert.Equal(expected, log.Text);
+                Assert.Equal(sensors.SelectMany(n => new[] { "Sphere" + n + ".RotateZ(-1.5)", "Sphere" + n + ".RotateX(12.0345)", "Sphere" + n + ".Address(" + n + ")" }), view.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
             }
         }
         finally

@@ -184,8 +184,8 @@ namespace BRATEDOR
         public Form1()
         {
             this.InitializeComponent();
-            // DataXYZ runs on the Data_pack thread and writes to textBox1. With this check left
-            // on, that call throws InvalidOperationException under the debugger.
+            // DataXYZ runs on the Data_pack thread: it calls axUnityWebPlayer1.SendMessage there
+            // and hands its log line to textBox1's own thread with BeginInvoke.
             CheckForIllegalCrossThreadCalls = false;
         }
 
@@ -670,7 +670,7 @@ namespace BRATEDOR
                         dataY_old_20 = dataY;
                         break;
                 }
-                this.textBox1.AppendText(address + "    " + dataX + "    " + dataY + "\r\n");
+                this.textBox1.BeginInvoke(new Action<string>(this.textBox1.AppendText), address + "    " + dataX + "    " + dataY + "\r\n");
 
             }
             catch{}
