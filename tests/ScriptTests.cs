@@ -62,6 +62,15 @@ public class ScriptTests
             Time.deltaTime = 1;
             Sensor(chain, 1, 0, 30);
             Assert.Equal(-0.5f, float.Parse(chain.showB.text), 4);
+
+            // A round of two that the second ends after sensor 1 leaves no sum behind.
+            chain.sensorNUM.text = "2";
+            Sensor(chain, 1, 0, 30);
+            Sensor(chain, 1, 10, 0);
+            Time.deltaTime = 0.02f;
+            Sensor(chain, 2, 0, 0);
+            Assert.Equal(-0.17365f, float.Parse(chain.showA.text), 4);
+            Assert.Equal(0, float.Parse(chain.showB.text), 4);
         }
     }
 
@@ -193,6 +202,18 @@ public class ScriptTests
             Input.buttons.Clear();
             Input.axes.Clear();
             Assert.Equal(new[] { -20f, 20f, -50f }, Position(view), new Near());
+
+            // A count that names no cylinder keeps the view where it is, and the wheel still zooms.
+            foreach (string count in new[] { "", "-4" })
+            {
+                view.inputn.text = count;
+                Input.axes["Mouse ScrollWheel"] = 1;
+                float fieldOfView = Camera.main.fieldOfView;
+                view.gameObject.SendMessage("Update");
+                Input.axes.Clear();
+                Assert.Equal(fieldOfView - 2, Camera.main.fieldOfView);
+                Assert.Equal(new[] { -20f, 20f, -50f }, Position(view), new Near());
+            }
         }
     }
 

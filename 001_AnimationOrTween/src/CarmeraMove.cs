@@ -141,13 +141,16 @@ public class CarmeraMove : MonoBehaviour
     // 显示滑动条
     public void InputChangeX()
     {
-        // Both fields must parse as floats, or float.Parse throws before anything changes. The
-        // slider values matter most, because LateUpdate reads them again every frame.
+        // A field that is empty or not a number keeps its slider's value. The slider values
+        // matter most, because LateUpdate reads them again every frame.
         yvalue = inputy.text;
         xvalue = inputx.text;
-        Target.transform.eulerAngles = new Vector3(float.Parse(xvalue), float.Parse(yvalue), 0);
-        sliderx.value = float.Parse(xvalue);
-        slidery.value = float.Parse(yvalue);
+        float x, y;
+        if (!float.TryParse(xvalue, out x)) x = sliderx.value;
+        if (!float.TryParse(yvalue, out y)) y = slidery.value;
+        Target.transform.eulerAngles = new Vector3(x, y, 0);
+        sliderx.value = x;
+        slidery.value = y;
     }
     public void ViewChangeX()
     {

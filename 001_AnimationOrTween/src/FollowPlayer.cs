@@ -74,7 +74,9 @@ public class FollowPlayer : MonoBehaviour
     void Update()
     {
         nvalue = inputn.text;
-        int numvalue = int.Parse(nvalue);
+        int numvalue;
+        // Text that is not a whole number keeps the last count, so the zoom below still runs.
+        if (!int.TryParse(nvalue, out numvalue)) numvalue = numvalue1;
         if (numvalue > 20)
         {
             inputn.text = "20";
@@ -88,12 +90,17 @@ public class FollowPlayer : MonoBehaviour
             numvalue = numvalue / 2;
             nvalue = numvalue.ToString();
             cylindern = "Cylinder" + nvalue;
-            // Find returns null when no object has that name, and .transform then throws.
-            player = GameObject.Find(cylindern).transform;
-            Debug.Log("此时居中的物体坐标：" + player.position);
-            offsetPosition = player.position - initplayer.position;
-            Debug.Log("偏移坐标量：" + offsetPosition);
-            transform.position = new Vector3(0, 0, -50) + player.position;
+            // Find returns null when no object has that name, as for a negative count; the
+            // camera then stays where it is.
+            GameObject cylinder = GameObject.Find(cylindern);
+            if (cylinder != null)
+            {
+                player = cylinder.transform;
+                Debug.Log("此时居中的物体坐标：" + player.position);
+                offsetPosition = player.position - initplayer.position;
+                Debug.Log("偏移坐标量：" + offsetPosition);
+                transform.position = new Vector3(0, 0, -50) + player.position;
+            }
         }
         
         Debug.Log("移动后的照相机位置：" + transform.position);

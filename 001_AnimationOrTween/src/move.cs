@@ -55,8 +55,8 @@ public class move : MonoBehaviour {
     public static int cumnum = 0;
     public float timer = 1;//定义定时器时间
     /// <summary>
-    /// Running sums across segments; they are cleared only after a full set is shown, so a set that
-    /// never completes keeps adding into the next one.
+    /// Running sums across segments; they are cleared after a full set is shown and when the
+    /// one-second timer starts a fresh pass.
     /// </summary>
     public static float coordsX = 0;
     public static float coordsY = 0;
@@ -105,7 +105,7 @@ public class move : MonoBehaviour {
         if (FloatString != null)
         {
             float v = 0;
-            if (float.TryParse(showA.text.ToString(), out v))
+            if (float.TryParse(FloatString.ToString(), out v))
             {
                 return v;
             }
@@ -118,8 +118,8 @@ public class move : MonoBehaviour {
     // Update is called once per frame
     void Update()
     {
-        // Once a second, all gates and cumnum are reset so a fresh pass can start, whether or not
-        // the last one completed. coordsX and coordsZ are left untouched here.
+        // Once a second, all gates, cumnum and the sums are reset so a fresh pass can start,
+        // whether or not the last one completed.
         timer -= Time.deltaTime; //1秒定时
         if (timer <= 0)
         {
@@ -145,8 +145,10 @@ public class move : MonoBehaviour {
             q20 = 20;
             qq = 0;
             cumnum = 0;
+            coordsX = 0;
+            coordsZ = 0;
             Debug.Log(sensorNUM.text);
-            // The result is unused, and StrToFloat reads showA whatever argument is passed.
+            // The result is unused.
             float AAA = StrToFloat(showA.text.ToString());
             Debug.Log("定时器时间到" + Time.time);
             timer = 1f;
@@ -571,9 +573,10 @@ public class move : MonoBehaviour {
                 }
                 break;
         }
-        // int.Parse throws if sensorNUM is empty or not an integer. If the count is never reached,
-        // for example because it is larger than 20, nothing is shown and the sums keep growing.
-        if (cumnum == System.Int32.Parse(sensorNUM.text)) {
+        // Nothing is shown while sensorNUM is empty or not an integer, or if the count is never
+        // reached, for example because it is larger than 20.
+        int num;
+        if (System.Int32.TryParse(sensorNUM.text, out num) && cumnum == num) {
             aa = coordsX;
             bb = coordsZ;
             coordsX = 0;

@@ -56,13 +56,15 @@ public class viewrotateX : MonoBehaviour
         //先获取value值
         yvalue = inputy.text;
         xvalue = inputx.text;
-        // float.Parse throws on empty or non-numeric text, and if it does, neither the target nor
-        // the sliders are updated.
-        Target.transform.eulerAngles = new Vector3(float.Parse(xvalue), float.Parse(yvalue), 0);
+        // A field that is empty or not a number keeps its slider's value.
+        float x, y;
+        if (!float.TryParse(xvalue, out x)) x = sliderx.value;
+        if (!float.TryParse(yvalue, out y)) y = slidery.value;
+        Target.transform.eulerAngles = new Vector3(x, y, 0);
         // The sliders are set after the target, so slider limits may clamp their values and leave
         // the sliders out of step with the target.
-        sliderx.value = float.Parse(xvalue);
-        slidery.value = float.Parse(yvalue);
+        sliderx.value = x;
+        slidery.value = y;
     }
 
     // 按滑块的值旋转目标
@@ -87,7 +89,9 @@ public class viewrotateX : MonoBehaviour
         // sphere after it.
         obj.SetActiveRecursively(true);
         nvalue = inputn.text;
-        int n = int.Parse(nvalue);
+        int n;
+        // Text that is not a whole number leaves every marker shown.
+        if (!int.TryParse(nvalue, out n)) return;
         // Counts above 20 are clamped to 20, and the field is rewritten to show 20.
         if (n > 20)
         {
