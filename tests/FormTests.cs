@@ -131,7 +131,7 @@ public class FormTests
     public void AReplyIsLoggedAndSentToTheView()
     {
         TextWriter console = Console.Out;
-        var view = new StringWriter();
+        var view = new ThreadsWriter();
         Console.SetOut(view);
         try
         {
@@ -147,6 +147,8 @@ public class FormTests
                 Assert.True(Pump(() => log.Text.Length >= expected.Length));
                 Assert.Equal(expected, log.Text);
                 Assert.Equal(sensors.SelectMany(n => new[] { "Sphere" + n + ".RotateZ(-1.5)", "Sphere" + n + ".RotateX(12.0345)", "Sphere" + n + ".Address(" + n + ")" }), view.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
+                // The view, like the log box, is only used on the window's own thread.
+                Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, view.Threads.Distinct());
             }
         }
         finally
@@ -206,6 +208,20 @@ public class FormTests
             Assert.Equal(System.Drawing.Color.Red, label.ForeColor);
             typeof(Control).GetMethod("OnMouseLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label, new object[] { EventArgs.Empty });
             Assert.Equal(System.Drawing.Color.Black, label.ForeColor);
+        }
+    }
+
+    /// <summary>
+    /// Standard output that notes the thread of each line written to it.
+    /// </summary>
+    sealed class ThreadsWriter : StringWriter
+    {
+        public readonly System.Collections.Concurrent.ConcurrentQueue<int> Threads = new System.Collections.Concurrent.ConcurrentQueue<int>();
+
+        public override void WriteLine(string value)
+        {
+            Threads.Enqueue(Thread.CurrentThread.ManagedThreadId);
+            base.WriteLine(value);
         }
     }
 

@@ -7,6 +7,7 @@ namespace BRATEDOR
     using System.ComponentModel;
     using System.Diagnostics;
     using System.Drawing;
+    using System.Globalization;
     using System.IO.Ports;
     using System.Text;
     using System.Threading;
@@ -184,8 +185,8 @@ namespace BRATEDOR
         public Form1()
         {
             this.InitializeComponent();
-            // DataXYZ runs on the Data_pack thread: it calls axUnityWebPlayer1.SendMessage there
-            // and hands its log line to textBox1's own thread with BeginInvoke.
+            // Pack_jy hands each checked frame to DataXYZ on the window's own thread with
+            // BeginInvoke, so textBox1 and axUnityWebPlayer1 are only used there.
             CheckForIllegalCrossThreadCalls = false;
         }
 
@@ -383,12 +384,12 @@ namespace BRATEDOR
                         case 12: data_read = (data_read + tank_data).Substring(2, 12); break;
                     }
 
-                    // A match starts a frame with these six bytes, and the next 14 bytes complete
-                    // it: 6 + 14 = 20 bytes.
+                    // A match starts a frame with these six bytes, dropping any unfinished one, and
+                    // the next 14 bytes complete it: 6 + 14 = 20 bytes.
                     if (data_read == addr1 || data_read == addr2 || data_read == addr3 || data_read == addr4 || data_read == addr5 || data_read == addr6 || data_read == addr7 || data_read == addr8 || data_read == addr9 || data_read == addr10 || data_read == addr11 || data_read == addr12 || data_read == addr13 || data_read == addr14 || data_read == addr15 || data_read == addr16 || data_read == addr17 || data_read == addr18 || data_read == addr19 || data_read == addr20)
                     {
                         Debug.WriteLine("03：地址存在判断成功");
-                        RDString.Append(data_read);
+                        RDString.Clear().Append(data_read);
                         length = 14;
                         RDS = 2;
                     }
@@ -403,12 +404,11 @@ namespace BRATEDOR
                                 RDString.Append(tank_data);
                                 length -= 1;
                             }
-                            // The frame is now 12 + 14 × 2 = 40 characters. data_read is cleared
-                            // so the next address search starts from empty rather than from the
-                            // tail of this frame.
+                            // The frame is now 12 + 14 × 2 = 40 characters. data_read keeps
+                            // sliding, so the next address is found even if a short frame took its
+                            // first bytes.
                             if (length == 0)
                             {
-                                data_read = "";
                                 RDS = 99;
                                 Pack_jy(Convert.ToString(RDString));
                                 RDString.Clear();
@@ -452,7 +452,7 @@ namespace BRATEDOR
                 // Frames with a bad checksum are dropped silently.
                 if (data.Substring(38, 2) == jys20.Substring(jys20.Length - 2, 2))
                 {
-                    DataXYZ(data);
+                    this.BeginInvoke(new Action<string>(this.DataXYZ), data);
                     Debug.WriteLine("07：校验成功！");
                 }
                 else
@@ -510,167 +510,167 @@ namespace BRATEDOR
                 switch (address)
                 {
                     case addr1:
-                        axUnityWebPlayer1.SendMessage("Sphere1", "RotateZ", (float)Convert.ToDouble(dataY));
-                        axUnityWebPlayer1.SendMessage("Sphere1", "RotateX", (float)Convert.ToDouble(dataX));
+                        axUnityWebPlayer1.SendMessage("Sphere1", "RotateZ", (float)Convert.ToDouble(dataY, CultureInfo.InvariantCulture));
+                        axUnityWebPlayer1.SendMessage("Sphere1", "RotateX", (float)Convert.ToDouble(dataX, CultureInfo.InvariantCulture));
                         axUnityWebPlayer1.SendMessage("Sphere1", "Address", 1);
                     
                         dataX_old_1 = dataX;
                         dataY_old_1 = dataY;
                         break;
                     case addr2:
-                        axUnityWebPlayer1.SendMessage("Sphere2", "RotateZ", (float)Convert.ToDouble(dataY));
-                        axUnityWebPlayer1.SendMessage("Sphere2", "RotateX", (float)Convert.ToDouble(dataX));
+                        axUnityWebPlayer1.SendMessage("Sphere2", "RotateZ", (float)Convert.ToDouble(dataY, CultureInfo.InvariantCulture));
+                        axUnityWebPlayer1.SendMessage("Sphere2", "RotateX", (float)Convert.ToDouble(dataX, CultureInfo.InvariantCulture));
                         axUnityWebPlayer1.SendMessage("Sphere2", "Address", 2);
                         
                         dataX_old_2 = dataX;
                         dataY_old_2 = dataY;
                         break;
                     case addr3:
-                        axUnityWebPlayer1.SendMessage("Sphere3", "RotateZ", (float)Convert.ToDouble(dataY));
-                        axUnityWebPlayer1.SendMessage("Sphere3", "RotateX", (float)Convert.ToDouble(dataX));
+                        axUnityWebPlayer1.SendMessage("Sphere3", "RotateZ", (float)Convert.ToDouble(dataY, CultureInfo.InvariantCulture));
+                        axUnityWebPlayer1.SendMessage("Sphere3", "RotateX", (float)Convert.ToDouble(dataX, CultureInfo.InvariantCulture));
                         axUnityWebPlayer1.SendMessage("Sphere3", "Address", 3);
                    
                         dataX_old_3 = dataX;
                         dataY_old_3 = dataY;
                         break;
                     case addr4:
-                        axUnityWebPlayer1.SendMessage("Sphere4", "RotateZ", (float)Convert.ToDouble(dataY));
-                        axUnityWebPlayer1.SendMessage("Sphere4", "RotateX", (float)Convert.ToDouble(dataX));
+                        axUnityWebPlayer1.SendMessage("Sphere4", "RotateZ", (float)Convert.ToDouble(dataY, CultureInfo.InvariantCulture));
+                        axUnityWebPlayer1.SendMessage("Sphere4", "RotateX", (float)Convert.ToDouble(dataX, CultureInfo.InvariantCulture));
                         axUnityWebPlayer1.SendMessage("Sphere4", "Address", 4);
                         
                         dataX_old_4 = dataX;
                         dataY_old_4 = dataY;
                         break;
                     case addr5:
-                        axUnityWebPlayer1.SendMessage("Sphere5", "RotateZ", (float)Convert.ToDouble(dataY));
-                        axUnityWebPlayer1.SendMessage("Sphere5", "RotateX", (float)Convert.ToDouble(dataX));
+                        axUnityWebPlayer1.SendMessage("Sphere5", "RotateZ", (float)Convert.ToDouble(dataY, CultureInfo.InvariantCulture));
+                        axUnityWebPlayer1.SendMessage("Sphere5", "RotateX", (float)Convert.ToDouble(dataX, CultureInfo.InvariantCulture));
                         axUnityWebPlayer1.SendMessage("Sphere5", "Address", 5);
 
                         dataX_old_5 = dataX;
                         dataY_old_5 = dataY;
                         break;
                     case addr6:
-                        axUnityWebPlayer1.SendMessage("Sphere6", "RotateZ", (float)Convert.ToDouble(dataY));
-                        axUnityWebPlayer1.SendMessage("Sphere6", "RotateX", (float)Convert.ToDouble(dataX));
+                        axUnityWebPlayer1.SendMessage("Sphere6", "RotateZ", (float)Convert.ToDouble(dataY, CultureInfo.InvariantCulture));
+                        axUnityWebPlayer1.SendMessage("Sphere6", "RotateX", (float)Convert.ToDouble(dataX, CultureInfo.InvariantCulture));
                         axUnityWebPlayer1.SendMessage("Sphere6", "Address", 6);
                         
                         dataX_old_6 = dataX;
                         dataY_old_6 = dataY;
                         break;
                     case addr7:
-                        axUnityWebPlayer1.SendMessage("Sphere7", "RotateZ", (float)Convert.ToDouble(dataY));
-                        axUnityWebPlayer1.SendMessage("Sphere7", "RotateX", (float)Convert.ToDouble(dataX));
+                        axUnityWebPlayer1.SendMessage("Sphere7", "RotateZ", (float)Convert.ToDouble(dataY, CultureInfo.InvariantCulture));
+                        axUnityWebPlayer1.SendMessage("Sphere7", "RotateX", (float)Convert.ToDouble(dataX, CultureInfo.InvariantCulture));
                         axUnityWebPlayer1.SendMessage("Sphere7", "Address", 7);
                      
                         dataX_old_7 = dataX;
                         dataY_old_7 = dataY;
                         break;
                     case addr8:
-                        axUnityWebPlayer1.SendMessage("Sphere8", "RotateZ", (float)Convert.ToDouble(dataY));
-                        axUnityWebPlayer1.SendMessage("Sphere8", "RotateX", (float)Convert.ToDouble(dataX));
+                        axUnityWebPlayer1.SendMessage("Sphere8", "RotateZ", (float)Convert.ToDouble(dataY, CultureInfo.InvariantCulture));
+                        axUnityWebPlayer1.SendMessage("Sphere8", "RotateX", (float)Convert.ToDouble(dataX, CultureInfo.InvariantCulture));
                         axUnityWebPlayer1.SendMessage("Sphere8", "Address", 8);
                         
                         dataX_old_8 = dataX;
                         dataY_old_8 = dataY;
                         break;
                     case addr9:
-                        axUnityWebPlayer1.SendMessage("Sphere9", "RotateZ", (float)Convert.ToDouble(dataY));
-                        axUnityWebPlayer1.SendMessage("Sphere9", "RotateX", (float)Convert.ToDouble(dataX));
+                        axUnityWebPlayer1.SendMessage("Sphere9", "RotateZ", (float)Convert.ToDouble(dataY, CultureInfo.InvariantCulture));
+                        axUnityWebPlayer1.SendMessage("Sphere9", "RotateX", (float)Convert.ToDouble(dataX, CultureInfo.InvariantCulture));
                         axUnityWebPlayer1.SendMessage("Sphere9", "Address", 9);
                      
                         dataX_old_9 = dataX;
                         dataY_old_9 = dataY;
                         break;
                     case addr10:
-                        axUnityWebPlayer1.SendMessage("Sphere10", "RotateZ", (float)Convert.ToDouble(dataY));
-                        axUnityWebPlayer1.SendMessage("Sphere10", "RotateX", (float)Convert.ToDouble(dataX));
+                        axUnityWebPlayer1.SendMessage("Sphere10", "RotateZ", (float)Convert.ToDouble(dataY, CultureInfo.InvariantCulture));
+                        axUnityWebPlayer1.SendMessage("Sphere10", "RotateX", (float)Convert.ToDouble(dataX, CultureInfo.InvariantCulture));
                         axUnityWebPlayer1.SendMessage("Sphere10", "Address", 10);
                    
                         dataX_old_10 = dataX;
                         dataY_old_10 = dataY;
                         break;
                     case addr11:
-                        axUnityWebPlayer1.SendMessage("Sphere11", "RotateZ", (float)Convert.ToDouble(dataY));
-                        axUnityWebPlayer1.SendMessage("Sphere11", "RotateX", (float)Convert.ToDouble(dataX));
+                        axUnityWebPlayer1.SendMessage("Sphere11", "RotateZ", (float)Convert.ToDouble(dataY, CultureInfo.InvariantCulture));
+                        axUnityWebPlayer1.SendMessage("Sphere11", "RotateX", (float)Convert.ToDouble(dataX, CultureInfo.InvariantCulture));
                         axUnityWebPlayer1.SendMessage("Sphere11", "Address", 11);
 
                         dataX_old_11 = dataX;
                         dataY_old_11 = dataY;
                         break;
                     case addr12:
-                        axUnityWebPlayer1.SendMessage("Sphere12", "RotateZ", (float)Convert.ToDouble(dataY));
-                        axUnityWebPlayer1.SendMessage("Sphere12", "RotateX", (float)Convert.ToDouble(dataX));
+                        axUnityWebPlayer1.SendMessage("Sphere12", "RotateZ", (float)Convert.ToDouble(dataY, CultureInfo.InvariantCulture));
+                        axUnityWebPlayer1.SendMessage("Sphere12", "RotateX", (float)Convert.ToDouble(dataX, CultureInfo.InvariantCulture));
                         axUnityWebPlayer1.SendMessage("Sphere12", "Address", 12);
                        
                         dataX_old_12 = dataX;
                         dataY_old_12 = dataY;
                         break;
                     case addr13:
-                        axUnityWebPlayer1.SendMessage("Sphere13", "RotateZ", (float)Convert.ToDouble(dataY));
-                        axUnityWebPlayer1.SendMessage("Sphere13", "RotateX", (float)Convert.ToDouble(dataX));
+                        axUnityWebPlayer1.SendMessage("Sphere13", "RotateZ", (float)Convert.ToDouble(dataY, CultureInfo.InvariantCulture));
+                        axUnityWebPlayer1.SendMessage("Sphere13", "RotateX", (float)Convert.ToDouble(dataX, CultureInfo.InvariantCulture));
                         axUnityWebPlayer1.SendMessage("Sphere13", "Address", 13);
                        
                         dataX_old_13 = dataX;
                         dataY_old_13 = dataY;
                         break;
                     case addr14:
-                        axUnityWebPlayer1.SendMessage("Sphere14", "RotateZ", (float)Convert.ToDouble(dataY));
-                        axUnityWebPlayer1.SendMessage("Sphere14", "RotateX", (float)Convert.ToDouble(dataX));
+                        axUnityWebPlayer1.SendMessage("Sphere14", "RotateZ", (float)Convert.ToDouble(dataY, CultureInfo.InvariantCulture));
+                        axUnityWebPlayer1.SendMessage("Sphere14", "RotateX", (float)Convert.ToDouble(dataX, CultureInfo.InvariantCulture));
                         axUnityWebPlayer1.SendMessage("Sphere14", "Address", 14);
                        
                         dataX_old_14 = dataX;
                         dataY_old_14 = dataY;
                         break;
                     case addr15:
-                        axUnityWebPlayer1.SendMessage("Sphere15", "RotateZ", (float)Convert.ToDouble(dataY));
-                        axUnityWebPlayer1.SendMessage("Sphere15", "RotateX", (float)Convert.ToDouble(dataX));
+                        axUnityWebPlayer1.SendMessage("Sphere15", "RotateZ", (float)Convert.ToDouble(dataY, CultureInfo.InvariantCulture));
+                        axUnityWebPlayer1.SendMessage("Sphere15", "RotateX", (float)Convert.ToDouble(dataX, CultureInfo.InvariantCulture));
                         axUnityWebPlayer1.SendMessage("Sphere15", "Address", 15);
                      
                         dataX_old_15 = dataX;
                         dataY_old_15 = dataY;
                         break;
                     case addr16:
-                        axUnityWebPlayer1.SendMessage("Sphere16", "RotateZ", (float)Convert.ToDouble(dataY));
-                        axUnityWebPlayer1.SendMessage("Sphere16", "RotateX", (float)Convert.ToDouble(dataX));
+                        axUnityWebPlayer1.SendMessage("Sphere16", "RotateZ", (float)Convert.ToDouble(dataY, CultureInfo.InvariantCulture));
+                        axUnityWebPlayer1.SendMessage("Sphere16", "RotateX", (float)Convert.ToDouble(dataX, CultureInfo.InvariantCulture));
                         axUnityWebPlayer1.SendMessage("Sphere16", "Address", 16);
                        
                         dataX_old_16 = dataX;
                         dataY_old_16 = dataY;
                         break;
                     case addr17:
-                        axUnityWebPlayer1.SendMessage("Sphere17", "RotateZ", (float)Convert.ToDouble(dataY));
-                        axUnityWebPlayer1.SendMessage("Sphere17", "RotateX", (float)Convert.ToDouble(dataX));
+                        axUnityWebPlayer1.SendMessage("Sphere17", "RotateZ", (float)Convert.ToDouble(dataY, CultureInfo.InvariantCulture));
+                        axUnityWebPlayer1.SendMessage("Sphere17", "RotateX", (float)Convert.ToDouble(dataX, CultureInfo.InvariantCulture));
                         axUnityWebPlayer1.SendMessage("Sphere17", "Address", 17);
 
                         dataX_old_17 = dataX;
                         dataY_old_17 = dataY;
                         break;
                     case addr18:
-                        axUnityWebPlayer1.SendMessage("Sphere18", "RotateZ", (float)Convert.ToDouble(dataY));
-                        axUnityWebPlayer1.SendMessage("Sphere18", "RotateX", (float)Convert.ToDouble(dataX));
+                        axUnityWebPlayer1.SendMessage("Sphere18", "RotateZ", (float)Convert.ToDouble(dataY, CultureInfo.InvariantCulture));
+                        axUnityWebPlayer1.SendMessage("Sphere18", "RotateX", (float)Convert.ToDouble(dataX, CultureInfo.InvariantCulture));
                         axUnityWebPlayer1.SendMessage("Sphere18", "Address", 18);
                    
                         dataX_old_18 = dataX;
                         dataY_old_18 = dataY;
                         break;
                     case addr19:
-                        axUnityWebPlayer1.SendMessage("Sphere19", "RotateZ", (float)Convert.ToDouble(dataY));
-                        axUnityWebPlayer1.SendMessage("Sphere19", "RotateX", (float)Convert.ToDouble(dataX));
+                        axUnityWebPlayer1.SendMessage("Sphere19", "RotateZ", (float)Convert.ToDouble(dataY, CultureInfo.InvariantCulture));
+                        axUnityWebPlayer1.SendMessage("Sphere19", "RotateX", (float)Convert.ToDouble(dataX, CultureInfo.InvariantCulture));
                         axUnityWebPlayer1.SendMessage("Sphere19", "Address", 19);
                      
                         dataX_old_19 = dataX;
                         dataY_old_19 = dataY;
                         break;
                     case addr20:
-                        axUnityWebPlayer1.SendMessage("Sphere20", "RotateZ", (float)Convert.ToDouble(dataY));
-                        axUnityWebPlayer1.SendMessage("Sphere20", "RotateX", (float)Convert.ToDouble(dataX));
+                        axUnityWebPlayer1.SendMessage("Sphere20", "RotateZ", (float)Convert.ToDouble(dataY, CultureInfo.InvariantCulture));
+                        axUnityWebPlayer1.SendMessage("Sphere20", "RotateX", (float)Convert.ToDouble(dataX, CultureInfo.InvariantCulture));
                         axUnityWebPlayer1.SendMessage("Sphere20", "Address", 20);
                       
                         dataX_old_20 = dataX;
                         dataY_old_20 = dataY;
                         break;
                 }
-                this.textBox1.BeginInvoke(new Action<string>(this.textBox1.AppendText), address + "    " + dataX + "    " + dataY + "\r\n");
+                this.textBox1.AppendText(address + "    " + dataX + "    " + dataY + "\r\n");
 
             }
             catch{}
