@@ -253,7 +253,6 @@ namespace BRATEDOR
         /*打开串口*/
         private void button_Open_Cose_Click(object sender, EventArgs e)
         {
-            bool t = true;
             if (this.button_Open_Cose.Tag.ToString() == "0")
             {
                 try
@@ -268,7 +267,7 @@ namespace BRATEDOR
                 catch
                 {
                     if (!English) MessageBox.Show("串口被其他应用占用");
-                    if (English == t) MessageBox.Show("The serial port is occupied by other applications");
+                    if (English) MessageBox.Show("The serial port is occupied by other applications");
                     return;
                 }
                 this.button_Open_Cose.Tag = 1;
@@ -278,7 +277,7 @@ namespace BRATEDOR
                 this.pictureBox_close.Visible = false;
                 this.pictureBox_open.Visible = true;
                 if (!English) button_Open_Cose.Text = "关闭";
-                if (English == t) button_Open_Cose.Text = "Close";
+                if (English) button_Open_Cose.Text = "Close";
 
             }
             else
@@ -297,9 +296,9 @@ namespace BRATEDOR
                 this.pictureBox_close.Visible = true;
                 this.pictureBox_open.Visible = false;
                 if (!English) button_Open_Cose.Text = "打开";
-                if (English == t) button_Open_Cose.Text = "Open";
+                if (English) button_Open_Cose.Text = "Open";
                 if (!English) button5.Text = "开始";
-                if (English == t) button5.Text = "Start";
+                if (English) button5.Text = "Start";
                 this.serialPort.DiscardInBuffer();
                 this.serialPort.DiscardOutBuffer();
                 this.serialPort.Close();
@@ -311,7 +310,6 @@ namespace BRATEDOR
         /*串口发送H版本*/
         private void Send16(string SendData)
         {
-            bool t = true;
             try
             {
                 if (SendData.Length > 0)
@@ -342,7 +340,7 @@ namespace BRATEDOR
                 else
                 {
                     if (!English) MessageBox.Show("请输入要发送的数据！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    if (English == t) MessageBox.Show("Please enter the data you want to send", "error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    if (English) MessageBox.Show("Please enter the data you want to send", "error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
             }
@@ -683,7 +681,6 @@ namespace BRATEDOR
         /*上位机开始发送数据*/
         private void button5_Click(object sender, EventArgs e)
         {
-            bool t = true;
             // Tag 0 means polling is stopped and 1 means running. It is compared as text, like
             // button_Open_Cose.Tag.
             if (this.button5.Tag.ToString() == "0")
@@ -691,18 +688,18 @@ namespace BRATEDOR
                 if (!serialPort.IsOpen)
                 {
                     if (!English) MessageBox.Show("请先打开串口");
-                    if (English == t) MessageBox.Show("please open serialPoart");
+                    if (English) MessageBox.Show("please open serialPoart");
                 }
                 this.timer_send.Enabled = true;
                 if (!English) button5.Text = "停止";
-                if (English == t) button5.Text = "Stop";
+                if (English) button5.Text = "Stop";
                 this.button5.Tag = 1;
             }
             else
             {
                 this.timer_send.Enabled = false;
                 if (!English) button5.Text = "开始";
-                if (English == t) button5.Text = "Start";
+                if (English) button5.Text = "Start";
                 this.button5.Tag = 0;
             }
         }
